@@ -81,7 +81,7 @@ namespace GTDLog2
 		public static void addExecuteCount() {
 			// Every failure is swallowed, so the launch goes on without a connection.
 			try {
-				HttpWebRequest request = (HttpWebRequest)WebRequest.Create("http://www.todo-app.example/CountUp_Execute.php");
+				HttpWebRequest request = (HttpWebRequest)WebRequest.Create(AppConfiguration.GetAppConfig("UpdateServer") + "CountUp_Execute.php");
 
 				request.Method = "POST";
 				request.ContentType = "application/x-www-form-urlencoded";
@@ -112,7 +112,7 @@ namespace GTDLog2
 				System.Net.WebClient wc = new System.Net.WebClient();
 				String webstring;
 				String[] strings;
-				webstring = wc.DownloadString("http://www.todo-app.example/VersionCheck.txt");
+				webstring = wc.DownloadString(AppConfiguration.GetAppConfig("UpdateServer") + "VersionCheck.txt");
 				// The response holds the version before "##" and the update address after it.
 				strings = Regex.Split(webstring, "##");
 
