@@ -1272,9 +1272,10 @@ namespace GTDLog2
                 //일별: 완료된 리스트 추가.
 
                 //DB에서 해당 자료읽기
+                // The end is the day after period[1], so every time on period[1] falls inside.
                 string sql = "SELECT * FROM ActionTable WHERE CompletedDate BETWEEN " +
-                              "'" + MyMethods.DateToString(period[0]).Substring(0, 9) + "' AND " +
-                              "'" + MyMethods.DateToString(period[1]).Substring(0, 9) + "' AND Deleted = FALSE";
+                              "'" + MyMethods.DateToString(period[0]).Substring(0, 10) + "' AND " +
+                              "'" + MyMethods.DateToString(period[1].AddDays(1)).Substring(0, 10) + "' AND Deleted = FALSE";
                 if (myCategory != -1)
                 {
                     sql += " AND Category = " + myCategory + " ORDER BY CompletedDate";
@@ -1337,36 +1338,6 @@ namespace GTDLog2
                             {
                                 string subsql = "SELECT * FROM ActionTable WHERE ID = " + (int)DR["PID"];
                                 subsql += " ORDER BY CompletedDate";
-                                cmd2 = new OleDbCommand(subsql, DataIO.Conn);
-                                DR2 = cmd2.ExecuteReader();
-                                if (DR2.Read())
-                                {
-                                    sql += " AND Category = " + myCategory + " ORDER BY CompletedDate";
-                                    myItem = MakeListHistoryItem((int)DR2["ID"],
-                                                   (double)DR2["TaskOrder"],
-                                                   DR2["Title"].ToString(),
-                                                   DR2["PlanSDate"].ToString(),
-                                                   DR2["DueDate"].ToString(),
-                                                   DR2["CompletedDate"].ToString(),
-                                                   (int)DR2["ProcessMode"],
-                                                   DR2["SubitemsText"].ToString(),
-                                                   (bool)DR2["Star"],
-                                                   (int)DR2["Priority"]);
-                                    myList.Groups[ groupName].Items.Add(myItem);
-
-
-                                    BetterListViewItem childItem = new BetterListViewItem();
-                                    childItem.CheckBoxAppearance = BetterListViewCheckBoxAppearance.None;
-                                    childItem.AlignVertical = TextAlignmentVertical.Top;
-                                    childItem.ForeColor = System.Drawing.Color.Gray;
-                                    childItem.SubItems[0].Text = DR["Title"].ToString();
-                                    myItem.ChildItems.Add(childItem);
-                                }
-                                else
-                                {
-                                    subsql = "SELECT * FROM ActionTable WHERE ID = " + (int)DR["PID"];
-                                    subsql += " AND Category = " + myCategory + " ORDER BY CompletedDate";
-                                }
                                 cmd2 = new OleDbCommand(subsql, DataIO.Conn);
                                 DR2 = cmd2.ExecuteReader();
                                 if (DR2.Read())
@@ -2189,6 +2160,9 @@ namespace GTDLog2
             myItem.SubItems[1].Text = MyMethods.MakeDateString(dueDate, false);
             myItem.SubItems[2].Tag = completedDate;
             myItem.SubItems[2].Text = MyMethods.MakeDateString(completedDate, false);
+            // The order is kept in a fourth sub-item, which has no column, for Alt+Up and Alt+Down.
+            myItem.SubItems.Add(new BetterListViewSubItem());
+            myItem.SubItems[3].Tag = myOrder;
             
             myItem.CustomHeight = 25;
 

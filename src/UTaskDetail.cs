@@ -622,10 +622,10 @@ namespace GTDLog2
                         itemsToSwap = blvSubActionList.Items[selIndex - 1];
 
                         tag1 = (int)blvSubActionList.Items[selIndex].Tag;
-                        orderValue1 = (double)blvSubActionList.Items[selIndex].SubItems[1].Tag;
+                        orderValue1 = (double)blvSubActionList.Items[selIndex].SubItems[3].Tag;
 
                         tag2 = (int)blvSubActionList.Items[selIndex - 1].Tag;
-                        orderValue2 = (double)blvSubActionList.Items[selIndex - 1].SubItems[1].Tag;
+                        orderValue2 = (double)blvSubActionList.Items[selIndex - 1].SubItems[3].Tag;
 
                         DataIO.OpenDataFile();
 
@@ -639,8 +639,8 @@ namespace GTDLog2
                         DataIO.CloseDataFile();
 
 
-                        blvSubActionList.Items[selIndex].SubItems[1].Tag = orderValue2;
-                        blvSubActionList.Items[selIndex - 1].SubItems[1].Tag = orderValue1;
+                        blvSubActionList.Items[selIndex].SubItems[3].Tag = orderValue2;
+                        blvSubActionList.Items[selIndex - 1].SubItems[3].Tag = orderValue1;
 
                         blvSubActionList.BeginUpdate();
                         // Moves the neighbour rather than the selected row, so the selection stays
@@ -668,11 +668,11 @@ namespace GTDLog2
                     {
                         itemsToSwap = blvSubActionList.Items[selIndex + 1];
                         tag1 = (int)blvSubActionList.Items[selIndex].Tag;
-                        orderValue1 = (double)blvSubActionList.Items[selIndex].SubItems[1].Tag;
+                        orderValue1 = (double)blvSubActionList.Items[selIndex].SubItems[3].Tag;
 
 
                         tag2 = (int)blvSubActionList.Items[selIndex + 1].Tag;
-                        orderValue2 = (double)blvSubActionList.Items[selIndex + 1].SubItems[1].Tag;
+                        orderValue2 = (double)blvSubActionList.Items[selIndex + 1].SubItems[3].Tag;
 
                         DataIO.OpenDataFile();
 
@@ -683,8 +683,8 @@ namespace GTDLog2
 
                         DataIO.CloseDataFile();
 
-                        blvSubActionList.Items[selIndex].SubItems[1].Tag = orderValue2;
-                        blvSubActionList.Items[selIndex + 1].SubItems[1].Tag = orderValue1;
+                        blvSubActionList.Items[selIndex].SubItems[3].Tag = orderValue2;
+                        blvSubActionList.Items[selIndex + 1].SubItems[3].Tag = orderValue1;
 
                         blvSubActionList.BeginUpdate();
                         blvSubActionList.Items.Remove(itemsToSwap);
@@ -775,6 +775,7 @@ namespace GTDLog2
             foreach (BetterListViewItem item in blvSubActionList.Items)
             {
                 DataIO.updateActionOrder(((int)item.Tag), ctr);
+                item.SubItems[3].Tag = ctr;
                 setParentPlanDate();
                 ctr += 1;
             }

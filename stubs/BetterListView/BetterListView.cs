@@ -491,7 +491,7 @@ namespace ComponentOwl.BetterListView
         {
             get
             {
-                return base.SelectedItems.Cast<ListViewItem>().Select(row => row.Tag as BetterListViewItem)
+                return base.Items.Cast<ListViewItem>().Where(row => row.Selected).Select(row => row.Tag as BetterListViewItem)
                     .Where(item => item != null).ToList();
             }
         }
