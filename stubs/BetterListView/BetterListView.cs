@@ -422,6 +422,7 @@ namespace ComponentOwl.BetterListView
         private const int CheckBoxSize = 13;
         private const int Indent = 16;
         private int updateCount;
+        private bool isLayingOut;
         private bool showGroups;
         private BetterListViewCheckBoxes checkBoxes;
 
@@ -561,6 +562,8 @@ namespace ComponentOwl.BetterListView
             {
                 foreach (BetterListViewItem item in Items) AddRows(rows, item, 0);
             }
+            // Laying the rows out again changes no selection of the caller's: no selection events.
+            isLayingOut = true;
             base.BeginUpdate();
             base.Items.Clear();
             base.Items.AddRange(rows.ToArray());
@@ -571,6 +574,7 @@ namespace ComponentOwl.BetterListView
             }
             if (FillColumn) BaseColumns[0].Width = Math.Max(ClientSize.Width - 4, 50);
             base.EndUpdate();
+            isLayingOut = false;
         }
 
         private void AddRows(List<ListViewItem> rows, BetterListViewItem item, int level)
@@ -678,7 +682,12 @@ namespace ComponentOwl.BetterListView
                 e.Item.Selected = false;
                 return;
             }
-            base.OnItemSelectionChanged(e);
+            if (!isLayingOut) base.OnItemSelectionChanged(e);
+        }
+
+        protected override void OnSelectedIndexChanged(EventArgs e)
+        {
+            if (!isLayingOut) base.OnSelectedIndexChanged(e);
         }
 
         protected override void OnMouseDown(MouseEventArgs e)
