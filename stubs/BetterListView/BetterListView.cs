@@ -715,6 +715,13 @@ namespace ComponentOwl.BetterListView
             base.OnMouseDown(e);
         }
 
+        /// <summary>Up and Down with Alt reach KeyDown too.</summary>
+        protected override bool IsInputKey(Keys keyData)
+        {
+            Keys key = keyData & Keys.KeyCode;
+            return key == Keys.Up || key == Keys.Down || base.IsInputKey(keyData);
+        }
+
         protected override void OnMouseDoubleClick(MouseEventArgs e)
         {
             base.OnMouseDoubleClick(e);
