@@ -23,22 +23,23 @@ namespace GTDLog2
 
 		private void InitializeComponent()
 		{
-			this.monthCalendar1 = new System.Windows.Forms.MonthCalendar();
+			this.dtpDate = new System.Windows.Forms.DateTimePicker();
 			this.btnOK = new System.Windows.Forms.Button();
 			this.btnCancel = new System.Windows.Forms.Button();
 			this.SuspendLayout();
 			// 
-			// monthCalendar1
+			// dtpDate
 			// 
-			this.monthCalendar1.Location = new System.Drawing.Point(9, 9);
-			this.monthCalendar1.MaxSelectionCount = 1;
-			this.monthCalendar1.Name = "monthCalendar1";
-			this.monthCalendar1.TabIndex = 0;
+			this.dtpDate.Format = System.Windows.Forms.DateTimePickerFormat.Long;
+			this.dtpDate.Location = new System.Drawing.Point(12, 12);
+			this.dtpDate.Name = "dtpDate";
+			this.dtpDate.Size = new System.Drawing.Size(204, 21);
+			this.dtpDate.TabIndex = 0;
 			// 
 			// btnOK
 			// 
 			this.btnOK.DialogResult = System.Windows.Forms.DialogResult.OK;
-			this.btnOK.Location = new System.Drawing.Point(60, 180);
+			this.btnOK.Location = new System.Drawing.Point(60, 48);
 			this.btnOK.Name = "btnOK";
 			this.btnOK.Size = new System.Drawing.Size(75, 25);
 			this.btnOK.TabIndex = 1;
@@ -49,7 +50,7 @@ namespace GTDLog2
 			// btnCancel
 			// 
 			this.btnCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-			this.btnCancel.Location = new System.Drawing.Point(141, 180);
+			this.btnCancel.Location = new System.Drawing.Point(141, 48);
 			this.btnCancel.Name = "btnCancel";
 			this.btnCancel.Size = new System.Drawing.Size(75, 25);
 			this.btnCancel.TabIndex = 2;
@@ -59,11 +60,9 @@ namespace GTDLog2
 			// frmDatePicker
 			// 
 			this.AcceptButton = this.btnOK;
-			this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 12F);
-			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.CancelButton = this.btnCancel;
-			this.ClientSize = new System.Drawing.Size(240, 214);
-			this.Controls.Add(this.monthCalendar1);
+			this.ClientSize = new System.Drawing.Size(228, 84);
+			this.Controls.Add(this.dtpDate);
 			this.Controls.Add(this.btnOK);
 			this.Controls.Add(this.btnCancel);
 			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
@@ -78,7 +77,7 @@ namespace GTDLog2
 
 		#endregion
 
-		private System.Windows.Forms.MonthCalendar monthCalendar1;
+		private System.Windows.Forms.DateTimePicker dtpDate;
 		private System.Windows.Forms.Button btnOK;
 		private System.Windows.Forms.Button btnCancel;
 	}

@@ -18,7 +18,7 @@ namespace GTDLog2
 
 		private void btnOK_Click(object sender, EventArgs e)
 		{
-			SelectedDate = MyMethods.DateToString(monthCalendar1.SelectionStart.Date);
+			SelectedDate = MyMethods.DateToString(dtpDate.Value.Date);
 		}
 	}
 }

@@ -293,7 +293,7 @@ namespace GTDLog2.Tests
         public void J11_DatePickerWritesThePickedDay()
         {
             frmDatePicker picker = new frmDatePicker();
-            Field<MonthCalendar>(picker, "monthCalendar1").SetDate(new DateTime(2026, 3, 4));
+            Field<DateTimePicker>(picker, "dtpDate").Value = new DateTime(2026, 3, 4, 15, 0, 0);
             Call(picker, "btnOK_Click", null, EventArgs.Empty);
             Assert.Equal(MyMethods.DateToString(new DateTime(2026, 3, 4)), picker.SelectedDate);
         }
