@@ -215,11 +215,20 @@ namespace ComponentOwl.BetterListView
             foreach (BetterListViewItem child in ChildItems) child.KeepSelection();
         }
 
+        /// <summary>The list that shows this item, through its parent items.</summary>
+        internal BetterListView TopListView
+        {
+            get
+            {
+                BetterListViewItem top = this;
+                while (top.Parent != null) top = top.Parent;
+                return top.ListView;
+            }
+        }
+
         private void Changed()
         {
-            BetterListViewItem top = this;
-            while (top.Parent != null) top = top.Parent;
-            if (top.ListView != null) top.ListView.Invalidate();
+            if (TopListView != null) TopListView.Invalidate();
         }
 
         internal BetterListViewItem Clone()
@@ -311,13 +320,8 @@ namespace ComponentOwl.BetterListView
 
         private void Changed()
         {
-            BetterListView view = Owner ?? (OwnerGroup != null ? OwnerGroup.ListView : null);
-            if (ParentItem != null)
-            {
-                BetterListViewItem top = ParentItem;
-                while (top.Parent != null) top = top.Parent;
-                view = top.ListView;
-            }
+            BetterListView view = ParentItem != null ? ParentItem.TopListView
+                : Owner ?? (OwnerGroup != null ? OwnerGroup.ListView : null);
             if (view != null) view.Relayout();
         }
 
@@ -406,7 +410,6 @@ namespace ComponentOwl.BetterListView
         internal BetterListViewColumnHeaderCollection(BetterListView owner) { this.owner = owner; }
 
         public ColumnHeader this[int index] { get { return owner.BaseColumns[index]; } }
-        public int Count { get { return owner.FillColumn ? 0 : owner.BaseColumns.Count; } }
 
         public ColumnHeader Add(string text, int width)
         {
@@ -572,7 +575,7 @@ namespace ComponentOwl.BetterListView
                 BetterListViewItem item = row.Tag as BetterListViewItem;
                 if (item != null && item.SelectedFlag && item.CanSelect) row.Selected = true;
             }
-            if (FillColumn) BaseColumns[0].Width = Math.Max(ClientSize.Width - 4, 50);
+            FitFillColumn();
             base.EndUpdate();
             isLayingOut = false;
         }
@@ -600,6 +603,11 @@ namespace ComponentOwl.BetterListView
         protected override void OnResize(EventArgs e)
         {
             base.OnResize(e);
+            FitFillColumn();
+        }
+
+        private void FitFillColumn()
+        {
             if (FillColumn && BaseColumns.Count > 0) BaseColumns[0].Width = Math.Max(ClientSize.Width - 4, 50);
         }
 

@@ -12,11 +12,9 @@ namespace System.Data.OleDb
 {
     public enum OleDbType { Integer, Boolean, VarWChar, Double }
 
+    /// <summary>Binds by position: name, type and size are not needed by SQLite.</summary>
     public class OleDbParameter
     {
-        public string ParameterName;
-        public OleDbType OleDbType;
-        public int Size;
         public object Value { get; set; }
     }
 
@@ -31,7 +29,7 @@ namespace System.Data.OleDb
 
         public OleDbParameter Add(string name, OleDbType type, int size)
         {
-            OleDbParameter p = new OleDbParameter { ParameterName = name, OleDbType = type, Size = size };
+            OleDbParameter p = new OleDbParameter();
             List.Add(p);
             return p;
         }
