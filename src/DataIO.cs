@@ -1297,6 +1297,8 @@ namespace GTDLog2
                     // before its parent, which the lookup below handles.
                     if ((int)DR["PID"] == 0)
                     {
+                        // A parent already added with an earlier-completed child is not added again.
+                        if (myList.Groups[ groupName].Items.Any(item => (int)item.Tag == (int)DR["ID"])) continue;
                         myItem = MakeListHistoryItem((int)DR["ID"],
                                        (double)DR["TaskOrder"],
                                        DR["Title"].ToString(),
@@ -1329,7 +1331,7 @@ namespace GTDLog2
                             }
                         }
 
-                        //부모를 찾지 못했을 경우 (기간외인 경우)
+                        //부모를 찾지 못했을 경우 (기간외이거나 부모가 나중에 완료된 경우)
                         if (!findParent)
                         {
                             // The parent is loaded separately through cmd2/DR2, because DR is

@@ -159,14 +159,19 @@ namespace GTDLog2.Tests
             AddTask("ten days ago", S.next, completed: MyMethods.DateToString(DateTime.Now.AddDays(-10)));
             int parent = AddTask("open parent", S.next);
             AddTask("sub done today", S.next, pid: parent, completed: Today);
+            // A sub-action completed before its parent, both today: the parent shows once.
+            int later = AddTask("parent done later", S.next);
+            AddTask("sub done first", S.next, pid: later, completed: Today);
+            DataIO.updateActionCheck(later, true);
             BetterListView list = new BetterListView();
 
             DataIO.setHistoryList(list, new[] { DateTime.Now, DateTime.Now }, 1, -1);
-            Assert.Equal(new[] { "today", "open parent" }, list.Items.Select(i => i.Text));
+            Assert.Equal(new[] { "today", "open parent", "parent done later" }, list.Items.Select(i => i.Text));
             Assert.Equal("sub done today", list.Items[1].ChildItems.Single().Text);
+            Assert.Equal("sub done first", list.Items[2].ChildItems.Single().Text);
 
             DataIO.setHistoryList(list, new[] { DateTime.Now.AddDays(-6), DateTime.Now }, 1, -1);
-            Assert.Equal(new[] { "three days ago", "today", "open parent" }, list.Items.Select(i => i.Text));
+            Assert.Equal(new[] { "three days ago", "today", "open parent", "parent done later" }, list.Items.Select(i => i.Text));
 
             ComboBox projects = new ComboBox();
             DataIO.setCatCombobox(projects, true);
