@@ -272,7 +272,7 @@ namespace GTDLog2.Tests
         }
 
         [Fact]
-        public void J11_AltUpAndAltDownMoveASubAction_AndTheOrderHolds()
+        public void J11_DragAndAltUpAndAltDownMoveASubAction_AndTheOrderHolds()
         {
             int id = AddTask("project", S.next);
             foreach (string title in new[] { "one", "two", "three" }) AddTask(title, S.next, pid: id);
@@ -292,6 +292,16 @@ namespace GTDLog2.Tests
 
             detail.setTaskDetails(id);
             Assert.Equal(new[] { "three", "one", "two" }, subs.Items.Select(i => i.Text));
+
+            // Windows Forms hands a drop only to a control that allows drops.
+            Assert.True(subs.AllowDrop);
+            BetterListViewItemCollection dragged = new BetterListViewItemCollection();
+            dragged.Add(subs.Items[2]);
+            System.Drawing.Point onFirst = subs.PointToScreen(new System.Drawing.Point(5, ((ListView)subs).Items[0].Bounds.Y + 2));
+            Call(subs, "OnDragDrop", new DragEventArgs(new DataObject(new BetterListViewItemDragData(dragged, subs.Name, subs.DragSourceID)),
+                0, onFirst.X, onFirst.Y, DragDropEffects.Move, DragDropEffects.Move));
+            detail.setTaskDetails(id);
+            Assert.Equal(new[] { "two", "three", "one" }, subs.Items.Select(i => i.Text));
         }
 
         [Fact]

@@ -428,6 +428,7 @@ namespace ComponentOwl.BetterListView
         private bool isLayingOut;
         private bool showGroups;
         private BetterListViewCheckBoxes checkBoxes;
+        private BetterListViewItemReorderMode itemReorderMode;
 
         public BetterListView()
         {
@@ -462,7 +463,12 @@ namespace ComponentOwl.BetterListView
 
         public bool AllowDrag { get; set; }
         public DragDropEffects AllowedDragEffects { get; set; }
-        public BetterListViewItemReorderMode ItemReorderMode { get; set; }
+        /// <summary>A list that reorders its items takes drops, of its own rows at least.</summary>
+        public BetterListViewItemReorderMode ItemReorderMode
+        {
+            get { return itemReorderMode; }
+            set { itemReorderMode = value; if (value == BetterListViewItemReorderMode.Enabled) AllowDrop = true; }
+        }
         public BetterListViewItemReorderOptions ItemReorderOptions { get; set; }
         public bool AutoSizeItemsInDetailsView { get; set; }
         public BetterListViewLabelEditActivation LabelEditActivation { get; set; }
@@ -718,6 +724,14 @@ namespace ComponentOwl.BetterListView
                         item.Checked = !item.Checked;
                         if (ItemChecked != null) ItemChecked(this, new BetterListViewItemCheckedEventArgs(item));
                     }
+                }
+                // Mono's ListView takes a plain press beside a row's text in a multi-select list as the
+                // start of a box selection, which selects rows instead of dragging: for this press the
+                // whole row is the item.
+                if (item != null && MultiSelect && ModifierKeys == Keys.None)
+                {
+                    MultiSelect = false;
+                    BeginInvoke((Action)(() => MultiSelect = true));
                 }
             }
             base.OnMouseDown(e);
