@@ -225,11 +225,11 @@ namespace GTDLog2
                 myList.Groups[rm.GetString("수집함")].Items.Add(myItem);
             }
 
-            // This second reader replaces DR without closing the first. It relies on the first
-            // loop having read to the end.
+            // The first reader is closed before this second one replaces DR.
             sql = "SELECT * FROM ActionTable WHERE CompletedDate <> '' AND PID = 0 AND Status =" +
                   (int)frmMain.SelectedSTatus.store + " AND Deleted = FALSE ORDER BY CompletedDate DESC"; //완료된 작업
             cmd = new OleDbCommand(sql, DataIO.Conn);
+            DR.Close();
             DR = cmd.ExecuteReader();
 
             while (DR.Read())
@@ -297,6 +297,7 @@ namespace GTDLog2
             sql = "SELECT * FROM ActionTable WHERE CompletedDate = '' AND PID = 0 AND Status =" +
                   (int)myStatus + " AND Deleted = FALSE  ORDER BY TaskOrder"; //완료되지 않은 작업
             cmd = new OleDbCommand(sql, DataIO.Conn);
+            DR.Close();
             DR = cmd.ExecuteReader();
 
             while (DR.Read())
@@ -317,14 +318,18 @@ namespace GTDLog2
                                            DR["SubitemsText"].ToString(),
                                            (bool)DR["Star"],
                                            (int)DR["Priority"]);
-                    // The Category value must match the name of one of the groups created above.
-                    myList.Groups[DR["Category"].ToString()].Items.Add(myItem);
+                    // A task of an archived project has no group here and is not listed.
+                    if (myList.Groups[DR["Category"].ToString()] != null)
+                    {
+                        myList.Groups[DR["Category"].ToString()].Items.Add(myItem);
+                    }
                 }
             }
 
             sql = "SELECT * FROM ActionTable WHERE CompletedDate <> '' AND PID = 0  AND Status =" +
                   (int)myStatus + " AND Deleted = FALSE ORDER BY CompletedDate DESC"; //완료된 작업
             cmd = new OleDbCommand(sql, DataIO.Conn);
+            DR.Close();
             DR = cmd.ExecuteReader();
 
             while (DR.Read())
@@ -449,7 +454,12 @@ namespace GTDLog2
                         myList.Groups[ rm.GetString("오늘")].Items.Add(myItem);
                         continue;
                     }
-                    // Any date after today, up to and including seven days from now, falls into
+                    if (String.Compare(DR["DueDate"].ToString().Substring(0, 10), tomorrow) == 0)
+                    {
+                        myList.Groups[ rm.GetString("내일")].Items.Add(myItem);
+                        continue;
+                    }
+                    // Any date after tomorrow, up to and including seven days from now, falls into
                     // this group.
                     if (String.Compare(DR["DueDate"].ToString().Substring(0, 10), next7day) <= 0)
                     {
@@ -468,6 +478,7 @@ namespace GTDLog2
             sql = "SELECT * FROM ActionTable WHERE CompletedDate <> '' AND PID = 0 AND Status = " +
                   (int)myStatus + " AND Deleted = FALSE ORDER BY CompletedDate DESC"; //완료된 작업
             cmd = new OleDbCommand(sql, DataIO.Conn);
+            DR.Close();
             DR = cmd.ExecuteReader();
 
             while (DR.Read())
@@ -570,6 +581,7 @@ namespace GTDLog2
             sql = "SELECT * FROM ActionTable WHERE CompletedDate <> '' AND PID = 0 AND Category =" +
                   myCategoryId + " AND Deleted = FALSE  ORDER BY CompletedDate DESC"; //완료된 작업
             cmd = new OleDbCommand(sql, DataIO.Conn);
+            DR.Close();
             DR = cmd.ExecuteReader();
 
             while (DR.Read())
@@ -686,6 +698,11 @@ namespace GTDLog2
                         myList.Groups[ rm.GetString("오늘")].Items.Add(myItem);
                         continue;
                     }
+                    if (String.Compare(DR["DueDate"].ToString().Substring(0, 10), tomorrow) == 0)
+                    {
+                        myList.Groups[ rm.GetString("내일")].Items.Add(myItem);
+                        continue;
+                    }
                     if (String.Compare(DR["DueDate"].ToString().Substring(0, 10), next7day) <= 0)
                     {
                         myList.Groups[ rm.GetString("다음7일")].Items.Add(myItem);
@@ -702,6 +719,7 @@ namespace GTDLog2
             sql = "SELECT * FROM ActionTable WHERE CompletedDate <> '' AND PID = 0 AND Category =" +
                   myCategoryId + " AND Deleted = FALSE ORDER BY CompletedDate DESC"; //완료된 작업
             cmd = new OleDbCommand(sql, DataIO.Conn);
+            DR.Close();
             DR = cmd.ExecuteReader();
 
             while (DR.Read())
@@ -831,6 +849,7 @@ namespace GTDLog2
 
             cmd = new OleDbCommand(sql, DataIO.Conn);
             cmd.Parameters.Add("?", OleDbType.VarWChar).Value = searchString;
+            DR.Close();
             DR = cmd.ExecuteReader();
 
             while (DR.Read())
@@ -959,6 +978,11 @@ namespace GTDLog2
                         myList.Groups[ rm.GetString("오늘")].Items.Add(myItem);
                         continue;
                     }
+                    if (String.Compare(DR["DueDate"].ToString().Substring(0, 10), tomorrow) == 0)
+                    {
+                        myList.Groups[ rm.GetString("내일")].Items.Add(myItem);
+                        continue;
+                    }
                     if (String.Compare(DR["DueDate"].ToString().Substring(0, 10), next7day) <= 0)
                     {
                         myList.Groups[ rm.GetString("다음7일")].Items.Add(myItem);
@@ -984,6 +1008,7 @@ namespace GTDLog2
 
             cmd = new OleDbCommand(sql, DataIO.Conn);
             cmd.Parameters.Add("?", OleDbType.VarWChar).Value = searchString;
+            DR.Close();
             DR = cmd.ExecuteReader();
 
             while (DR.Read())
@@ -1083,6 +1108,7 @@ namespace GTDLog2
 
             sql = "SELECT * FROM ActionTable WHERE CompletedDate <> '' AND PID = 0 AND Star = TRUE AND Deleted = FALSE ORDER BY CompletedDate DESC"; //완료된 작업
             cmd = new OleDbCommand(sql, DataIO.Conn);
+            DR.Close();
             DR = cmd.ExecuteReader();
 
             while (DR.Read())
@@ -1199,6 +1225,11 @@ namespace GTDLog2
                         myList.Groups[ rm.GetString("오늘")].Items.Add(myItem);
                         continue;
                     }
+                    if (String.Compare(DR["DueDate"].ToString().Substring(0, 10), tomorrow) == 0)
+                    {
+                        myList.Groups[ rm.GetString("내일")].Items.Add(myItem);
+                        continue;
+                    }
                     if (String.Compare(DR["DueDate"].ToString().Substring(0, 10), next7day) <= 0)
                     {
                         myList.Groups[ rm.GetString("다음7일")].Items.Add(myItem);
@@ -1215,6 +1246,7 @@ namespace GTDLog2
 
             sql = "SELECT * FROM ActionTable WHERE CompletedDate <> '' AND PID = 0 AND Star = TRUE AND Deleted = FALSE ORDER BY CompletedDate DESC"; //완료된 작업
             cmd = new OleDbCommand(sql, DataIO.Conn);
+            DR.Close();
             DR = cmd.ExecuteReader();
 
             while (DR.Read())
@@ -1335,10 +1367,10 @@ namespace GTDLog2
                         if (!findParent)
                         {
                             // The parent is loaded separately through cmd2/DR2, because DR is
-                            // still open on the outer query.
-                            if (myCategory == -1)
+                            // still open on the outer query. A chosen category limits it too.
                             {
                                 string subsql = "SELECT * FROM ActionTable WHERE ID = " + (int)DR["PID"];
+                                if (myCategory != -1) subsql += " AND Category = " + myCategory;
                                 subsql += " ORDER BY CompletedDate";
                                 cmd2 = new OleDbCommand(subsql, DataIO.Conn);
                                 DR2 = cmd2.ExecuteReader();
@@ -1461,6 +1493,7 @@ namespace GTDLog2
 
                 sql = "SELECT * FROM CategoryTable WHERE CatArchived = TRUE ORDER BY CatOrder";
                 cmd = new OleDbCommand(sql, DataIO.Conn);
+                DR.Close();
                 DR = cmd.ExecuteReader();
 
                 while (DR.Read())
@@ -2387,6 +2420,7 @@ namespace GTDLog2
                                        (bool)DR["Star"],
                                        (int)DR["Priority"]);
             }
+            DR.Close();
             return myItem;
         }
 
@@ -2684,6 +2718,7 @@ namespace GTDLog2
             {
                 myCombo.Items.Add(DR["CatName"].ToString());
             }
+            DR.Close();
             myCombo.SelectedIndex = 0;
 
         }

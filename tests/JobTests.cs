@@ -12,6 +12,7 @@ namespace GTDLog2.Tests
     public class JobTests : DataFileTest
     {
         static readonly string Today = MyMethods.DateToString(DateTime.Now);
+        static readonly string Tomorrow = MyMethods.DateToString(DateTime.Now.AddDays(1));
 
         [Fact]
         public void J1_CreatedDataFileHoldsBothTables_AndAMissingFileDoesNotOpen()
@@ -50,16 +51,20 @@ namespace GTDLog2.Tests
             AddTask("b", S.next, 0, Today);
             AddTask("c", S.wait);
             AddTask("inbox", S.store);
+            AddTask("t", S.next, work, Tomorrow);
+            // An archived project has no group of its own: its task is left out, and the list still fills.
+            AddTask("archived", S.next, AddCategory("Old", true));
             BetterListView list = new BetterListView();
 
             DataIO.setStatusActionListByCategory(list, S.next);
-            Assert.Equal(new[] { "프로젝트 없음 (1): b", "Work (1): a", "완료 (0): " }, Groups(list));
+            Assert.Equal(new[] { "프로젝트 없음 (1): b", "Work (2): t, a", "완료 (0): " }, Groups(list));
 
             DataIO.setStatusActionListByDate(list, S.next);
             Assert.Contains("오늘 (1): b", Groups(list));
-            Assert.Contains("기한 없음 (1): a", Groups(list));
+            Assert.Contains("내일 (1): t", Groups(list));
+            Assert.Contains("기한 없음 (2): archived, a", Groups(list));
 
-            Assert.Equal(new[] { 1, 2, 1, 0 }, new[] { 0, 1, 2, 3 }.Select(DataIO.getStatusCount));
+            Assert.Equal(new[] { 1, 4, 1, 0 }, new[] { 0, 1, 2, 3 }.Select(DataIO.getStatusCount));
         }
 
         [Fact]
@@ -69,6 +74,7 @@ namespace GTDLog2.Tests
             AddCategory("Old", true);
             AddTask("w1", S.next, work);
             AddTask("w2", S.later, work, Today);
+            AddTask("w3", S.later, work, Tomorrow);
             uBLV_FIxFirstRow projects = new uBLV_FIxFirstRow();
 
             DataIO.setCategoryList(projects);
@@ -84,10 +90,11 @@ namespace GTDLog2.Tests
 
             BetterListView list = new BetterListView();
             DataIO.setCategoryActionListByStatus(list, work);
-            Assert.Equal(new[] { "다음행동 (1): w1", "대기중 (0): ", "언젠가/어쩌면 (1): w2", "완료 (0): " }, Groups(list));
+            Assert.Equal(new[] { "다음행동 (1): w1", "대기중 (0): ", "언젠가/어쩌면 (2): w3, w2", "완료 (0): " }, Groups(list));
             DataIO.setCategoryActionListByDate(list, work);
             Assert.Contains("오늘 (1): w2", Groups(list));
-            Assert.Equal(2, DataIO.getCategoryCount(work));
+            Assert.Contains("내일 (1): w3", Groups(list));
+            Assert.Equal(3, DataIO.getCategoryCount(work));
         }
 
         [Fact]
@@ -173,11 +180,15 @@ namespace GTDLog2.Tests
             DataIO.setHistoryList(list, new[] { DateTime.Now.AddDays(-6), DateTime.Now }, 1, -1);
             Assert.Equal(new[] { "three days ago", "today", "open parent", "parent done later" }, list.Items.Select(i => i.Text));
 
+            // With a project chosen, a sub-action done today still brings its parent done long before.
+            int oldParent = AddTask("old work parent", S.next, work, completed: MyMethods.DateToString(DateTime.Now.AddDays(-30)));
+            AddTask("work sub today", S.next, work, pid: oldParent, completed: Today);
             ComboBox projects = new ComboBox();
             DataIO.setCatCombobox(projects, true);
             Assert.Equal(new object[] { "모두", "프로젝트 없음", "Work" }, projects.Items.Cast<object>());
             DataIO.setHistoryList(list, new[] { DateTime.Now.AddDays(-6), DateTime.Now }, 1, DataIO.getCategoryIDByName("Work"));
-            Assert.Equal(new[] { "today" }, list.Items.Select(i => i.Text));
+            Assert.Equal(new[] { "today", "old work parent" }, list.Items.Select(i => i.Text));
+            Assert.Equal("work sub today", list.Items[1].ChildItems.Single().Text);
         }
 
         [Fact]
