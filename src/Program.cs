@@ -19,7 +19,7 @@ namespace GTDLog2
 		/// </summary>
 		public static string DateToString(DateTime myDate)
 		{
-			string myStr = myDate.ToString("yyyy-MM-dd,hh:mm:ss");
+			string myStr = myDate.ToString("yyyy-MM-dd,HH:mm:ss");
 			return myStr;
 		}
 
@@ -228,6 +228,8 @@ namespace GTDLog2
 				MessageBox.Show(rm.GetString("실행중알림"), APPNAME);
 				Application.Exit();
 			}
+			// The mutex is held until Main ends.
+			GC.KeepAlive(mt);
 		}
 	}
 }

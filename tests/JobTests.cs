@@ -322,6 +322,8 @@ namespace GTDLog2.Tests
             Field<DateTimePicker>(picker, "dtpDate").Value = new DateTime(2026, 3, 4, 15, 0, 0);
             Call(picker, "btnOK_Click", null, EventArgs.Empty);
             Assert.Equal(MyMethods.DateToString(new DateTime(2026, 3, 4)), picker.SelectedDate);
+            // The date text keeps the time of day: 15:00 reads back as 15:00.
+            Assert.Equal(new DateTime(2026, 3, 4, 15, 0, 0), MyMethods.StringToDateTime(MyMethods.DateToString(new DateTime(2026, 3, 4, 15, 0, 0))));
         }
 
         [Fact]
