@@ -141,6 +141,7 @@ namespace GTDLog2
 
 
 
+            if (blvSubActionList.ContextMenuStrip != null) blvSubActionList.ContextMenuStrip.Dispose();
             blvSubActionList.ContextMenuStrip = contextMenu;
         }
         /// <summary>
@@ -277,7 +278,7 @@ namespace GTDLog2
                 if (MessageBox.Show(LocRM.GetString("삭제할까요"),
                     LocRM.GetString("삭제"), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
-                    foreach (BetterListViewItem item in blvSubActionList.SelectedItems)
+                    foreach (BetterListViewItem item in new List<BetterListViewItem>(blvSubActionList.SelectedItems))
                     {
                         DataIO.OpenDataFile();
                         DataIO.deleteTask(((int)item.Tag));
@@ -487,8 +488,10 @@ namespace GTDLog2
 
             rtxtAddTodo.Text = "";
             // Reloads the whole list so the new row appears with the Tag and order values the data
-            // layer assigns.
+            // layer assigns. As in setTaskDetails, the check states it sets are not saved back.
+            IsInitializing = true;
             setSubActionList();
+            IsInitializing = false;
 
 
             // Other views are notified only when sub-actions are shown in the list, because
@@ -577,9 +580,7 @@ namespace GTDLog2
 
             DataIO.OpenDataFile();
 
-            // The edited row is taken to be the first selected item, not the item carried in the
-            // event args.
-            DataIO.updateActionTitle((int)blvSubActionList.SelectedItems[0].Tag, eventArgs.Label);
+            DataIO.updateActionTitle((int)eventArgs.Item.Tag, eventArgs.Label);
             DataIO.updateSubActionSearchText(thisId);
 
             DataIO.CloseDataFile();
@@ -634,10 +635,6 @@ namespace GTDLog2
                         DataIO.updateActionOrder(tag1, orderValue2);
                         DataIO.updateActionOrder(tag2, orderValue1);
 
-                        setParentPlanDate();
-
-                        DataIO.CloseDataFile();
-
 
                         blvSubActionList.Items[selIndex].SubItems[3].Tag = orderValue2;
                         blvSubActionList.Items[selIndex - 1].SubItems[3].Tag = orderValue1;
@@ -650,6 +647,11 @@ namespace GTDLog2
                         blvSubActionList.Items.Remove(itemsToSwap);
                         blvSubActionList.Items.Insert(selIndex, itemsToSwap);
                         blvSubActionList.EndUpdate();
+
+                        // The first open row is read in the new order.
+                        setParentPlanDate();
+
+                        DataIO.CloseDataFile();
 
                         CurrentTaskUpdated(null, null);
 
@@ -679,10 +681,6 @@ namespace GTDLog2
                         DataIO.updateActionOrder(tag1, orderValue2);
                         DataIO.updateActionOrder(tag2, orderValue1);
 
-                        setParentPlanDate();
-
-                        DataIO.CloseDataFile();
-
                         blvSubActionList.Items[selIndex].SubItems[3].Tag = orderValue2;
                         blvSubActionList.Items[selIndex + 1].SubItems[3].Tag = orderValue1;
 
@@ -690,6 +688,10 @@ namespace GTDLog2
                         blvSubActionList.Items.Remove(itemsToSwap);
                         blvSubActionList.Items.Insert(selIndex, itemsToSwap);
                         blvSubActionList.EndUpdate();
+
+                        setParentPlanDate();
+
+                        DataIO.CloseDataFile();
 
                         CurrentTaskUpdated(null, null);
                     }
@@ -728,7 +730,7 @@ namespace GTDLog2
 
                     // Rows are removed in a second loop, after all data-file deletes and progress
                     // updates are done.
-                    foreach (BetterListViewItem item in blvSubActionList.SelectedItems)
+                    foreach (BetterListViewItem item in new List<BetterListViewItem>(blvSubActionList.SelectedItems))
                     {
                         blvSubActionList.Items.Remove(item);
                     }

@@ -286,7 +286,7 @@ namespace GTDLog2.Tests
         public void J11_DragAndAltUpAndAltDownMoveASubAction_AndTheOrderHolds()
         {
             int id = AddTask("project", S.next);
-            foreach (string title in new[] { "one", "two", "three" }) AddTask(title, S.next, pid: id);
+            foreach (string title in new[] { "one", "two", "three" }) AddTask(title, S.next, due: title == "three" ? Today : "", pid: id);
             DataIO.updateSubActionSearchText(id);
             DataIO.CloseDataFile();
             UTaskDetail detail = new UTaskDetail();
@@ -300,6 +300,10 @@ namespace GTDLog2.Tests
             subs.Items[0].Selected = true;
             subs.Items[1].Selected = false;
             Call(detail, "blvSubAction_KeyDown", null, new KeyEventArgs(Keys.Alt | Keys.Down));
+            // The task's plan date is that of its first open sub-action after the move.
+            DataIO.OpenDataFile();
+            Assert.Equal(Today, DataIO.getItem(id).PlanSDate);
+            DataIO.CloseDataFile();
 
             detail.setTaskDetails(id);
             Assert.Equal(new[] { "three", "one", "two" }, subs.Items.Select(i => i.Text));
@@ -313,6 +317,13 @@ namespace GTDLog2.Tests
                 0, onFirst.X, onFirst.Y, DragDropEffects.Move, DragDropEffects.Move));
             detail.setTaskDetails(id);
             Assert.Equal(new[] { "two", "three", "one" }, subs.Items.Select(i => i.Text));
+
+            // With two rows selected, a rename is saved on the row that was edited.
+            subs.Items[0].Selected = true;
+            subs.Items[1].Selected = true;
+            Call(detail, "blvSubAction_AfterLabelEdit", null, new BetterListViewLabelEditEventArgs(subs.Items[1], "renamed"));
+            detail.setTaskDetails(id);
+            Assert.Equal(new[] { "two", "renamed", "one" }, subs.Items.Select(i => i.Text));
         }
 
         [Fact]
