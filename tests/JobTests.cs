@@ -15,7 +15,7 @@ namespace GTDLog2.Tests
         static readonly string Tomorrow = MyMethods.DateToString(DateTime.Now.AddDays(1));
 
         [Fact]
-        public void J1_CreatedDataFileHoldsBothTables_AndAMissingFileDoesNotOpen()
+        public void CreatedDataFileHoldsBothTables_AndAMissingFileDoesNotOpen()
         {
             Assert.Equal(1, DataIO.getNewId("ActionTable"));
             Assert.Equal(1, DataIO.getNewId("CategoryTable"));
@@ -29,7 +29,7 @@ namespace GTDLog2.Tests
         }
 
         [Fact]
-        public void J2_CapturedTaskLandsInInbox_AndTheCountFollows()
+        public void CapturedTaskLandsInInbox_AndTheCountFollows()
         {
             frmMain form = new frmMain();
             foreach (string title in new[] { "alpha", "beta" })
@@ -44,7 +44,7 @@ namespace GTDLog2.Tests
         }
 
         [Fact]
-        public void J3_StatusListsGroupByProjectAndByDate_WithCountsPerStatus()
+        public void StatusListsGroupByProjectAndByDate_WithCountsPerStatus()
         {
             int work = AddCategory("Work");
             AddTask("a", S.next, work);
@@ -68,7 +68,7 @@ namespace GTDLog2.Tests
         }
 
         [Fact]
-        public void J4_ProjectListKeepsNoProjectFirst_ArchivedUnderOneHeader_AndProjectViews()
+        public void ProjectListKeepsNoProjectFirst_ArchivedUnderOneHeader_AndProjectViews()
         {
             int work = AddCategory("Work");
             AddCategory("Old", true);
@@ -98,7 +98,7 @@ namespace GTDLog2.Tests
         }
 
         [Fact]
-        public void J5_ProjectsAreAddedRenamedReorderedAndDeletedWithTheirTasks()
+        public void ProjectsAreAddedRenamedReorderedAndDeletedWithTheirTasks()
         {
             int a = AddCategory("A");
             int b = AddCategory("B");
@@ -120,7 +120,7 @@ namespace GTDLog2.Tests
         }
 
         [Fact]
-        public void J6_StarredViewShowsStarredTasks_ByStatusAndByDate()
+        public void StarredViewShowsStarredTasks_ByStatusAndByDate()
         {
             int id = AddTask("s", S.next);
             AddTask("plain", S.next);
@@ -139,7 +139,7 @@ namespace GTDLog2.Tests
         }
 
         [Fact]
-        public void J7_SearchPanelFindsTitleMemoAndSubActionWords()
+        public void SearchPanelFindsTitleMemoAndSubActionWords()
         {
             AddTask("plain", S.next, memo: "a unicorn inside");
             int parent = AddTask("parent", S.wait);
@@ -158,7 +158,7 @@ namespace GTDLog2.Tests
         }
 
         [Fact]
-        public void J8_HistoryListsTasksCompletedInThePeriod_ForAllOrOneProject()
+        public void HistoryListsTasksCompletedInThePeriod_ForAllOrOneProject()
         {
             int work = AddCategory("Work");
             AddTask("today", S.next, work, completed: Today);
@@ -192,7 +192,7 @@ namespace GTDLog2.Tests
         }
 
         [Fact]
-        public void J9_DropOnAnotherQuadrantChangesThePriority()
+        public void DropOnAnotherQuadrantChangesThePriority()
         {
             AddTask("urgent", S.next, priority: 1);
             int moved = AddTask("moved", S.next, priority: 3);
@@ -219,7 +219,7 @@ namespace GTDLog2.Tests
         }
 
         [Fact]
-        public void J10_ListEditsReachTheDataFile_AndTheTrashCountGrows()
+        public void ListEditsReachTheDataFile_AndTheTrashCountGrows()
         {
             int work = AddCategory("Work");
             int id = AddTask("task", S.store);
@@ -246,7 +246,7 @@ namespace GTDLog2.Tests
         }
 
         [Fact]
-        public void J11_DetailPanelKeepsMemoAndSubActions_AndShowsTheNextActionInTheList()
+        public void DetailPanelKeepsMemoAndSubActions_AndShowsTheNextActionInTheList()
         {
             int id = AddTask("project", S.next);
             DataIO.CloseDataFile();
@@ -283,7 +283,7 @@ namespace GTDLog2.Tests
         }
 
         [Fact]
-        public void J11_DragAndAltUpAndAltDownMoveASubAction_AndTheOrderHolds()
+        public void DragAndAltUpAndAltDownMoveASubAction_AndTheOrderHolds()
         {
             int id = AddTask("project", S.next);
             foreach (string title in new[] { "one", "two", "three" }) AddTask(title, S.next, due: title == "three" ? Today : "", pid: id);
@@ -327,7 +327,7 @@ namespace GTDLog2.Tests
         }
 
         [Fact]
-        public void J11_DatePickerWritesThePickedDay()
+        public void DatePickerWritesThePickedDay()
         {
             frmDatePicker picker = new frmDatePicker();
             Field<DateTimePicker>(picker, "dtpDate").Value = new DateTime(2026, 3, 4, 15, 0, 0);
@@ -338,7 +338,7 @@ namespace GTDLog2.Tests
         }
 
         [Fact]
-        public void J12_LaunchCountAndUpdateCheckReachTheConfiguredServer()
+        public void LaunchCountAndUpdateCheckReachTheConfiguredServer()
         {
             string address = AppConfiguration.GetAppConfig("UpdateServer");
             Assert.StartsWith("http://127.0.0.1:", address);
