@@ -440,39 +440,39 @@ namespace GTDLog2
             if (e.KeyChar != '\r') return;
             if (rtxtAddTodo.Text.Trim() == "") return;
 
-            DataSet_Task xxx = new DataSet_Task();
+            DataSet_Task myTask = new DataSet_Task();
 
-            xxx.Pid = thisId;
-            xxx.Type = 1;                                                   //자료의 유형, 1은 목표, 0는 사업
-            xxx.Deleted = false;                                            //자료가 삭제된 여부, 0은 정상, 1은 휴지통
-            xxx.Synced = false;                                             //WebApps에 Sync 했는지 여부
-            xxx.LastModifiedDate = MyMethods.DateToString(DateTime.Now);    //마지막 수정일
-            xxx.Title = rtxtAddTodo.Text.Trim();                            //제목
-            xxx.CreatedDate = MyMethods.DateToString(DateTime.Now);         //생성일
-            xxx.PlanTimed = false;                                          //시간이 설정됨?
-            xxx.PlanSDate = "";                                             //계획 시작일
-            xxx.PlanEDate = "";                                             //계획 종료일
-            xxx.StartDate = "";                                             //시작일
-            xxx.DueDate = "";                                               //마감일
-            xxx.CompletedDate = "";                                         //달성일
-            xxx.MemoText = "";                                              //메모 텍스드
-            xxx.MemoRTF = "";                                               //메모
-            xxx.Category = m_myItem.Category;                               //분류
-            xxx.Status = m_myItem.Status;                                   //계획의 실행상태
-            xxx.TaskOrder = 0;                                              //정렬순서 (기본)          
-            xxx.TaskOrder2 = 0;                                             //정렬순서 (사용자)
-            xxx.Tag = "";                                                   //꼬리표
-            xxx.Priority = 3;                                               //중요도
-            xxx.Star = false;                                               //별
-            xxx.Progress = 0;                                               //진행율
-            xxx.SubitemsText = "";                                          //하위 task 검색용
-            xxx.ProcessMode = 0;                                            //하위 task 보기용
-            xxx.AlarmDateTime = "";                                         //아직 사용하지 않음. 2013.11.12 목표의 시간, 알림시간 포함
-            xxx.FileAttachment = "";                                        //아직 사용하지 않음. 2013.11.12 첨부파일
+            myTask.Pid = thisId;
+            myTask.Type = 1;                                                   //자료의 유형, 1은 목표, 0는 사업
+            myTask.Deleted = false;                                            //자료가 삭제된 여부, 0은 정상, 1은 휴지통
+            myTask.Synced = false;                                             //WebApps에 Sync 했는지 여부
+            myTask.LastModifiedDate = MyMethods.DateToString(DateTime.Now);    //마지막 수정일
+            myTask.Title = rtxtAddTodo.Text.Trim();                            //제목
+            myTask.CreatedDate = MyMethods.DateToString(DateTime.Now);         //생성일
+            myTask.PlanTimed = false;                                          //시간이 설정됨?
+            myTask.PlanSDate = "";                                             //계획 시작일
+            myTask.PlanEDate = "";                                             //계획 종료일
+            myTask.StartDate = "";                                             //시작일
+            myTask.DueDate = "";                                               //마감일
+            myTask.CompletedDate = "";                                         //달성일
+            myTask.MemoText = "";                                              //메모 텍스드
+            myTask.MemoRTF = "";                                               //메모
+            myTask.Category = m_myItem.Category;                               //분류
+            myTask.Status = m_myItem.Status;                                   //계획의 실행상태
+            myTask.TaskOrder = 0;                                              //정렬순서 (기본)          
+            myTask.TaskOrder2 = 0;                                             //정렬순서 (사용자)
+            myTask.Tag = "";                                                   //꼬리표
+            myTask.Priority = 3;                                               //중요도
+            myTask.Star = false;                                               //별
+            myTask.Progress = 0;                                               //진행율
+            myTask.SubitemsText = "";                                          //하위 task 검색용
+            myTask.ProcessMode = 0;                                            //하위 task 보기용
+            myTask.AlarmDateTime = "";                                         //아직 사용하지 않음. 2013.11.12 목표의 시간, 알림시간 포함
+            myTask.FileAttachment = "";                                        //아직 사용하지 않음. 2013.11.12 첨부파일
 
             DataIO.OpenDataFile();
 
-            DataIO.addNewTask(xxx);
+            DataIO.addNewTask(myTask);
             // Adding a row changes both the parent's search text and its progress, so both are
             // recomputed before the file closes.
             DataIO.updateSubActionSearchText(thisId);
