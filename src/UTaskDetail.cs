@@ -803,7 +803,7 @@ namespace GTDLog2
         /// Ignored during loading. Otherwise it saves ProcessMode as 1 for checked and 0 for
         /// unchecked, matching how setTaskDetails reads it back.
         /// </summary>
-        private void checkBox1_CheckedChanged(object sender, EventArgs e)
+        private void chkShowSubAction_CheckedChanged(object sender, EventArgs e)
         {
             if (IsInitializing) return;
             DataIO.OpenDataFile();
@@ -1012,7 +1012,7 @@ namespace GTDLog2
             this.chkShowSubAction.TabIndex = 1;
             this.chkShowSubAction.Text = "다음행동을 리스트에 보이기";
             this.chkShowSubAction.UseVisualStyleBackColor = true;
-            this.chkShowSubAction.CheckedChanged += new System.EventHandler(this.checkBox1_CheckedChanged);
+            this.chkShowSubAction.CheckedChanged += new System.EventHandler(this.chkShowSubAction_CheckedChanged);
             // 
             // tableLayoutPanel3
             // 
