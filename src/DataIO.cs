@@ -2460,7 +2460,7 @@ namespace GTDLog2
                 tempTask.TaskOrder = (DR["TaskOrder"] != System.DBNull.Value) ? (double)DR["TaskOrder"] : 0;
                 tempTask.TaskOrder2 = (DR["TaskOrder2"] != System.DBNull.Value) ? (double)DR["TaskOrder2"] : 0;
                 tempTask.Tag = (DR["Tag"] != System.DBNull.Value) ? DR["Tag"].ToString() : "";
-                tempTask.Priority = (DR["Priority"] != System.DBNull.Value) ? (int)DR["Priority"] : 3;
+                tempTask.Priority = (DR["Priority"] != System.DBNull.Value) ? (int)DR["Priority"] : (int)PriorityLevel.PriorityC;
                 tempTask.Star = (DR["Star"] != System.DBNull.Value) ? (bool)DR["Star"] : false;
                 tempTask.Progress = (DR["Progress"] != System.DBNull.Value) ? (int)DR["Progress"] : 0;
                 tempTask.Status = (DR["Status"] != System.DBNull.Value) ? (int)DR["Status"] : 0;

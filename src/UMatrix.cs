@@ -315,28 +315,28 @@ namespace GTDLog2
                     {
                         // Each item's Tag must hold a boxed int, or this cast throws
                         // InvalidCastException.
-                        DataIO.updatePriority((int)item.Tag, 1);
+                        DataIO.updatePriority((int)item.Tag, (int)PriorityLevel.PriorityA);
                     }
                 }
                 else if (listViewTarget.Name == "blv2")
                 {
                     foreach (BetterListViewItem item in dragData.Items)
                     {
-                        DataIO.updatePriority((int)item.Tag, 2);
+                        DataIO.updatePriority((int)item.Tag, (int)PriorityLevel.PriorityB);
                     }
                 }
                 else if (listViewTarget.Name == "blv3")
                 {
                     foreach (BetterListViewItem item in dragData.Items)
                     {
-                        DataIO.updatePriority((int)item.Tag, 3);
+                        DataIO.updatePriority((int)item.Tag, (int)PriorityLevel.PriorityC);
                     }
                 }
                 else if (listViewTarget.Name == "blv4")
                 {
                     foreach (BetterListViewItem item in dragData.Items)
                     {
-                        DataIO.updatePriority((int)item.Tag, 4);
+                        DataIO.updatePriority((int)item.Tag, (int)PriorityLevel.PriorityD);
                     }
                 }
                 DataIO.CloseDataFile();

@@ -362,16 +362,16 @@ namespace GTDLog2
             // previously shown task.
             switch (m_myItem.Status)
             {
-                case 0:
+                case (int)frmMain.SelectedSTatus.store:
                     lblStatus.Text = LocRM.GetString("수집함");
                     break;
-                case 1:
+                case (int)frmMain.SelectedSTatus.next:
                     lblStatus.Text = LocRM.GetString("다음행동");
                     break;
-                case 2:
+                case (int)frmMain.SelectedSTatus.wait:
                     lblStatus.Text = LocRM.GetString("대기중");
                     break;
-                case 3:
+                case (int)frmMain.SelectedSTatus.later:
                     lblStatus.Text = LocRM.GetString("언젠가어쩌면");
                     break;
             }
@@ -462,7 +462,7 @@ namespace GTDLog2
             myTask.TaskOrder = 0;                                              //정렬순서 (기본)          
             myTask.TaskOrder2 = 0;                                             //정렬순서 (사용자)
             myTask.Tag = "";                                                   //꼬리표
-            myTask.Priority = 3;                                               //중요도
+            myTask.Priority = (int)PriorityLevel.PriorityC;                    //중요도
             myTask.Star = false;                                               //별
             myTask.Progress = 0;                                               //진행율
             myTask.SubitemsText = "";                                          //하위 task 검색용

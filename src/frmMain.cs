@@ -249,7 +249,7 @@ namespace GTDLog2
 			myTask.TaskOrder = 0;
 			myTask.TaskOrder2 = 0;
 			myTask.Tag = "";
-			myTask.Priority = 3;
+			myTask.Priority = (int)PriorityLevel.PriorityC;
 			myTask.Star = false;
 			myTask.Progress = 0;
 			myTask.SubitemsText = "";
