@@ -1376,7 +1376,6 @@ namespace GTDLog2
                                 DR2 = cmd2.ExecuteReader();
                                 if (DR2.Read())
                                 {
-                                    sql += " AND Category = " + myCategory + " ORDER BY CompletedDate";
                                     myItem = MakeListHistoryItem((int)DR2["ID"],
                                                    (double)DR2["TaskOrder"],
                                                    DR2["Title"].ToString(),
@@ -2149,7 +2148,6 @@ namespace GTDLog2
                                 myChildItem.CheckBoxAppearance = BetterListViewCheckBoxAppearance.None;
                                 myChildItem.AlignVertical = TextAlignmentVertical.Top;
                                 myChildItem.SubItems[0].Text = DR2["Title"].ToString();
-                                myChildItem.SubItems[0].Text =  DR2["Title"].ToString();
                                 myChildItem.Font = new System.Drawing.Font("나눔고딕", 8.25f);
                                 myChildItem.ForeColor = System.Drawing.Color.Gray;
                                 myItem.ChildItems.Add(myChildItem);
@@ -2502,7 +2500,7 @@ namespace GTDLog2
                 cmd = new OleDbCommand(sql, DataIO.Conn);
                 myCompleted = (int)cmd.ExecuteScalar();
 
-                myRate = (int)Math.Round(((double)myCompleted / (double)myAll) * 100);
+                myRate = (int)Math.Round(((double)myCompleted / myAll) * 100);
             }
 
             return myRate;
