@@ -2348,7 +2348,6 @@ namespace GTDLog2
         {
             // The star pseudo-status counts starred tasks. Any other value counts by Status. Only
             // incomplete, non-deleted top-level tasks are counted.
-            int myCount;
             string sql;
 
             if (myId == (int)frmMain.SelectedSTatus.star)
@@ -2365,33 +2364,28 @@ namespace GTDLog2
             }
                
             cmd = new OleDbCommand(sql, Conn);
-            myCount = (int)cmd.ExecuteScalar();
-            return myCount;
+            return (int)cmd.ExecuteScalar();
         }
 
         //해당 카테고리의 미완료 항목 수 반환
         public static int getCategoryCount(int myId)
         {
-            int myCount;
             string sql;
 
             sql = "SELECT COUNT(*) FROM ActionTable WHERE Category = " + myId + "AND " +
                    "Deleted = false AND CompletedDate = '' AND Status <> 0";
             cmd = new OleDbCommand(sql, Conn);
-            myCount = (int)cmd.ExecuteScalar();
-            return myCount;
+            return (int)cmd.ExecuteScalar();
         }
 
         //삭제된 항목 수 반환
         public static int getDeletedActionsCount()
         {
-            int myCount;
             string sql;
 
             sql = "SELECT COUNT(*) FROM ActionTable WHERE Deleted = true";
             cmd = new OleDbCommand(sql, Conn);
-            myCount = (int)cmd.ExecuteScalar();
-            return myCount;
+            return (int)cmd.ExecuteScalar();
         }
 
         //주어진 ActionId의 BetterListViewItem 생성 반환
@@ -2660,13 +2654,11 @@ namespace GTDLog2
 
         public static int getCategoryIDByName(string catName)
         {
-            int temp;
             // The name is trimmed before matching, and a category with that name must exist.
             string strSQL = "SELECT ID FROM CategoryTable WHERE CatName = ?";
             cmd = new OleDbCommand(strSQL, Conn);
             cmd.Parameters.Add("@CatName", OleDbType.VarWChar).Value = catName.Trim();
-            temp =(int) cmd.ExecuteScalar();
-            return temp;
+            return (int)cmd.ExecuteScalar();
         }
 
 

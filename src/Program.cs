@@ -19,8 +19,7 @@ namespace GTDLog2
 		/// </summary>
 		public static string DateToString(DateTime myDate)
 		{
-			string myStr = myDate.ToString("yyyy-MM-dd,HH:mm:ss");
-			return myStr;
+			return myDate.ToString("yyyy-MM-dd,HH:mm:ss");
 		}
 
 		/// <summary>
@@ -30,8 +29,7 @@ namespace GTDLog2
 		{
 			// Convert.ToDateTime parses with the current culture. Unparseable text throws
 			// FormatException, and null yields DateTime.MinValue.
-			DateTime myDate = Convert.ToDateTime(myStringDate);
-			return myDate;
+			return Convert.ToDateTime(myStringDate);
 		}
 
 		#region version info and check
